@@ -61,6 +61,7 @@ namespace imged
             // 
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pictureBox1.InitialImage = null;
             this.pictureBox1.Location = new System.Drawing.Point(12, 36);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(400, 300);
@@ -321,6 +322,7 @@ namespace imged
             this.pictureBox3.Size = new System.Drawing.Size(400, 300);
             this.pictureBox3.TabIndex = 6;
             this.pictureBox3.TabStop = false;
+            this.pictureBox3.WaitOnLoad = true;
             // 
             // averageFilterToolStripMenuItem
             // 

@@ -692,9 +692,9 @@ namespace imged
                         {
                             while (1.0 * cdfred[i] / cdfred[255] > 1.0 * pd_fred[z1] / pd_fred[255]) z1++;
                             // Picks whichever of z1 and z1-1 has a cumulative share nearer to the
-                            // source share, by comparing their midpoint. The post-decrement stores
-                            // z1 and then steps back, so the next level can still match z1-1.
-                            if (1.0 * pd_fred[z1] / pd_fred[255] + 1.0 * pd_fred[z1 - 1] / pd_fred[255] > 2.0 * cdfred[i] / cdfred[255]) map_red[i] = z1--;
+                            // source share, by comparing their midpoint. Above it, the source is
+                            // nearer z1-1, which is stored; the next level can still match z1.
+                            if (1.0 * pd_fred[z1] / pd_fred[255] + 1.0 * pd_fred[z1 - 1] / pd_fred[255] > 2.0 * cdfred[i] / cdfred[255]) map_red[i] = --z1;
                             else map_red[i] = z1;
                         }
                     }
@@ -706,7 +706,7 @@ namespace imged
                         else
                         {
                             while (1.0 * cdfgreen[i] / cdfgreen[255] > 1.0 * pd_fgreen[z1] / pd_fgreen[255]) z1++;
-                            if (1.0 * pd_fgreen[z1] / pd_fgreen[255] + 1.0 * pd_fgreen[z1 - 1] / pd_fgreen[255] > 2.0 * cdfgreen[i] / cdfgreen[255]) map_green[i] = z1--;
+                            if (1.0 * pd_fgreen[z1] / pd_fgreen[255] + 1.0 * pd_fgreen[z1 - 1] / pd_fgreen[255] > 2.0 * cdfgreen[i] / cdfgreen[255]) map_green[i] = --z1;
                             else map_green[i] = z1;
                         }
                     }
@@ -718,7 +718,7 @@ namespace imged
                         else
                         {
                             while (1.0 * cdfblue[i] / cdfblue[255] > 1.0 * pd_fblue[z1] / pd_fblue[255]) z1++;
-                            if (1.0 * pd_fblue[z1] / pd_fblue[255] + 1.0 * pd_fblue[z1 - 1] / pd_fblue[255] > 2.0 * cdfblue[i] / cdfblue[255]) map_blue[i] = z1--;
+                            if (1.0 * pd_fblue[z1] / pd_fblue[255] + 1.0 * pd_fblue[z1 - 1] / pd_fblue[255] > 2.0 * cdfblue[i] / cdfblue[255]) map_blue[i] = --z1;
                             else map_blue[i] = z1;
                         }
                     }
@@ -867,7 +867,7 @@ namespace imged
                             else
                             {
                                 while (1.0 * cdfred[i] / cdfred[255] > 1.0 * f.cdf[z] / f.cdf[255]) z++;
-                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfred[i] / cdfred[255]) mp_r[i] = z--;
+                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfred[i] / cdfred[255]) mp_r[i] = --z;
                                 else mp_r[i] = z;
                             }
                         }
@@ -882,7 +882,7 @@ namespace imged
                             else
                             {
                                 while (1.0 * cdfgreen[i] / cdfgreen[255] > 1.0 * f.cdf[z] / f.cdf[255]) z++;
-                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfgreen[i] / cdfgreen[255]) mp_g[i] = z--;
+                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfgreen[i] / cdfgreen[255]) mp_g[i] = --z;
                                 else mp_g[i] = z;
                             }
                         }
@@ -897,7 +897,7 @@ namespace imged
                             else
                             {
                                 while (1.0 * cdfblue[i] / cdfblue[255] > 1.0 * f.cdf[z] / f.cdf[255]) z++;
-                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfblue[i] / cdfblue[255]) mp_b[i] = z--;
+                                if (1.0 * f.cdf[z] / f.cdf[255] + 1.0 * f.cdf[z - 1] / f.cdf[255] > 2.0 * cdfblue[i] / cdfblue[255]) mp_b[i] = --z;
                                 else mp_b[i] = z;
                             }
                         }
@@ -990,7 +990,7 @@ namespace imged
                         // 0) and those inside the image. The others are moved when the window
                         // slides right over them, at 926. Edge columns that clamp to the same
                         // index must not be updated twice per row.
-                        if (j == -norm_v || (j > 0 && j < b.Width - 1))
+                        if (j == -norm_v || (j > 0 && j < b.Width))
                         {
                             int l = Math.Max(0, Math.Min(b.Height - 1, i - norm_v - 1));
                             int r = (pixel[l, k] >> 16) & 0xff, g = (pixel[l, k] >> 8) & 0xff, bl = (pixel[l, k] >> 0) & 0xff;
@@ -1099,10 +1099,10 @@ namespace imged
                     for (int j = -norm_v; j <= norm_v; j++)
                     {
                         int k = Math.Max(0, Math.Min(b.Width - 1, j));
-                        // Only the first column and the interior ones are moved down here; the
+                        // Only the first column and those inside the image move down here; the
                         // rest are moved as the box slides right, at 1022. This keeps each column
                         // to one update per row.
-                        if (j == -norm_v || (j > 0 && j < b.Width - 1))
+                        if (j == -norm_v || (j > 0 && j < b.Width))
                         {
                             int l = Math.Max(0, Math.Min(b.Height - 1, i - norm_v - 1));
                             colr[k] -= (pixel[l, k] >> 16) & 0xff;
