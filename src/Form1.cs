@@ -130,6 +130,7 @@ namespace imged
                     pixel = new int[pictureBox1.Image.Height, pictureBox1.Image.Width];
 
                     // calc_freq reads pictureBox3, which loads the same file, not pictureBox1.
+                    pictureBox3.ImageLocation = pictureBox1.ImageLocation;
                     calc_freq();
                 }
                 else
@@ -233,7 +234,6 @@ namespace imged
                 // Both boxes load the same file. pictureBox1 then keeps the image as it was before
                 // each edit, and pictureBox3 holds the working image.
                 pictureBox1.ImageLocation = openFileDialog1.FileName;
-                pictureBox3.ImageLocation = openFileDialog1.FileName;
             }
         }
 

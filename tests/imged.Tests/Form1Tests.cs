@@ -163,6 +163,15 @@ namespace imged.Tests
             Assert.That(Menu("transform").Enabled && Menu("tools").Enabled && Menu("saveImageAs").Enabled);
             Assert.That(form.fred[10] + form.fgreen[200] + form.fblue[200], Is.EqualTo(3));
             Assert.That(form.cdfgray[255], Is.EqualTo(2));
+
+            // A file that is not an image leaves the program and the open image as they were.
+            string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            File.WriteAllText(bad, "not an image");
+            AnswerFile(bad, 0);
+            Run("loadImage");
+            for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; ) Application.DoEvents();
+            Assert.That(Menu("image").Enabled && Menu("saveImageAs").Enabled);
+            Assert.That(Work.Width, Is.EqualTo(2));
         }
 
         [Test]
