@@ -78,11 +78,11 @@ namespace imged
             cdfgreen[0] = fgreen[0];
             cdfblue[0] = fblue[0];
             cdfgray[0] = fgray[0];
-            // 1 means "not set yet". The first nonzero cumulative count found from bin 1 upward
-            // replaces it, and equalization uses it as the lowest level of the curve.
-            cdfredm = 1;
-            cdfgreenm = 1;
-            cdfbluem = 1;
+            // 0 means "not set yet". The first nonzero cumulative count, from bin 0 upward, is
+            // kept, and equalization uses it as the lowest level of the curve.
+            cdfredm = cdfred[0];
+            cdfgreenm = cdfgreen[0];
+            cdfbluem = cdfblue[0];
             for (int i = 1; i < 256; i++)
             {
                 cdfred[i] = cdfred[i - 1] + fred[i];
@@ -90,9 +90,9 @@ namespace imged
                 cdfblue[i] = cdfblue[i - 1] + fblue[i];
                 cdfgray[i] = cdfgray[i - 1] + fgray[i];
 
-                if (cdfred[i] != 0 && cdfredm == 1) cdfredm = cdfred[i];
-                if (cdfgreen[i] != 0 && cdfgreenm == 1) cdfgreenm = cdfgreen[i];
-                if (cdfblue[i] != 0 && cdfbluem == 1) cdfbluem = cdfblue[i];
+                if (cdfred[i] != 0 && cdfredm == 0) cdfredm = cdfred[i];
+                if (cdfgreen[i] != 0 && cdfgreenm == 0) cdfgreenm = cdfgreen[i];
+                if (cdfblue[i] != 0 && cdfbluem == 0) cdfbluem = cdfblue[i];
             }
             // One scale for all four curves. For a non-empty image every cdf ends at the pixel
             // count, so this is width*height.
@@ -130,7 +130,10 @@ namespace imged
                     pixel = new int[pictureBox1.Image.Height, pictureBox1.Image.Width];
 
                     // calc_freq reads pictureBox3, which loads the same file, not pictureBox1.
+                    // It is copied into a 32-bit bitmap, because SetPixel fails on indexed images
+                    // such as GIFs.
                     pictureBox3.ImageLocation = pictureBox1.ImageLocation;
+                    pictureBox3.Image = new Bitmap(pictureBox3.Image);
                     calc_freq();
                 }
                 else
@@ -218,6 +221,9 @@ namespace imged
                     e.Graphics.DrawLine(blackPen, 300 + i, 560, 300 + i, 560 - cdfgray[i] * 100 / cdfmax);
                 }
             }
+            font1.Dispose();
+            solidBrush.Dispose();
+            blackPen.Dispose();
         }
 
         //-------------------------------------------------------------------------------
@@ -644,10 +650,10 @@ namespace imged
             {
                 try
                 {
+                    Bitmap b2 = new Bitmap(openFileDialog1.FileName);
                     pictureBox1.Image = (Image)pictureBox3.Image.Clone();
 
                     Bitmap b = (Bitmap)pictureBox3.Image;
-                    Bitmap b2 = new Bitmap(openFileDialog1.FileName);
 
                     // The source histograms are overwritten with the chosen reference image's
                     // counts. The cdf arrays still hold the current image's curve until calc_freq
@@ -663,6 +669,7 @@ namespace imged
                             fgreen[(p >> 8) & 0xff]++;
                             fblue[(p >> 0) & 0xff]++;
                         }
+                    b2.Dispose();
 
                     int[] pd_fred = new int[256], pd_fgreen = new int[256], pd_fblue = new int[256];
                     // Cumulative counts of the reference image; pd_fred[255] is its pixel count.
@@ -736,9 +743,9 @@ namespace imged
                     pictureBox3.Image = (Image)b;
                     calc_freq();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "Envelope Histogram with Image");
                 }
             }
         }
@@ -917,9 +924,9 @@ namespace imged
                     pictureBox3.Image = (Image)b;
                     calc_freq();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "Envelope Histogram");
                 }
             }
         }

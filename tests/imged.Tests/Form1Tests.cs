@@ -116,10 +116,11 @@ namespace imged.Tests
             return b;
         }
 
-        static string Temp(Bitmap b)
+        static string Temp(Bitmap b, ImageFormat format = null)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            b.Save(path, ImageFormat.Png);
+            format = format ?? ImageFormat.Png;
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "." + format);
+            b.Save(path, format);
             return path;
         }
 
@@ -140,12 +141,12 @@ namespace imged.Tests
 
         // Loads through File > Load Image and waits for pictureBox1's LoadCompleted, which
         // enables the menus and computes the histograms.
-        void Load(Bitmap b)
+        void Load(Bitmap b, ImageFormat format = null)
         {
             bool done = false;
             System.ComponentModel.AsyncCompletedEventHandler loaded = (s, e) => done = true;
             ((PictureBox)Find(form, "pictureBox1")).LoadCompleted += loaded;
-            AnswerFile(Temp(b), 0);
+            AnswerFile(Temp(b, format), 0);
             Run("loadImage");
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!done && DateTime.Now < end)
@@ -172,6 +173,11 @@ namespace imged.Tests
             for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; ) Application.DoEvents();
             Assert.That(Menu("image").Enabled && Menu("saveImageAs").Enabled);
             Assert.That(Work.Width, Is.EqualTo(2));
+
+            // A GIF loads with an indexed palette; the edits can still change its pixels.
+            Load(Gray(1, 1, 0), ImageFormat.Gif);
+            Run("invert");
+            Assert.That(Reds(), Is.EqualTo(new[] { 255 }));
         }
 
         [Test]
@@ -277,6 +283,11 @@ namespace imged.Tests
             Load(Gray(2, 2, 100, 100, 110, 110));
             Run("histogramEqualization");
             Assert.That(Reds(), Is.EqualTo(new[] { 0, 0, 255, 255 }));
+
+            // Level 0 is the lowest level of the curve, and a lowest count of 1 is kept.
+            Load(Gray(4, 1, 0, 64, 128, 192));
+            Run("histogramEqualization");
+            Assert.That(Reds(), Is.EqualTo(new[] { 0, 85, 170, 255 }));
         }
 
         // Three equally common levels against a flat curve: each maps to the level whose share
