@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using System.Diagnostics.Eventing.Reader;
 
 namespace imged
 {
     public partial class Form1 : Form
     {
-        // Added fields
         public int norm_a, norm_b, norm_c, norm_d;
         public double[,] conv_matrix;
         public int mat_size;
@@ -175,16 +173,16 @@ namespace imged
             e.Graphics.DrawLine(blackPen, 299, 460, 299, 561);
             e.Graphics.DrawLine(blackPen, 299, 561, 560, 561);
 
-            solidBrush.Color = System.Drawing.Color.Red;
+            solidBrush.Color = Color.Red;
             e.Graphics.DrawString("Red Channel", font1, solidBrush, 20, 20);
             e.Graphics.DrawString("CDF", font1, solidBrush, 300, 20);
-            solidBrush.Color = System.Drawing.Color.Green;
+            solidBrush.Color = Color.Green;
             e.Graphics.DrawString("Green Channel", font1, solidBrush, 20, 160);
             e.Graphics.DrawString("CDF", font1, solidBrush, 300, 160);
-            solidBrush.Color = System.Drawing.Color.Blue;
+            solidBrush.Color = Color.Blue;
             e.Graphics.DrawString("Blue Channel", font1, solidBrush, 20, 300);
             e.Graphics.DrawString("CDF", font1, solidBrush, 300, 300);
-            solidBrush.Color = System.Drawing.Color.Gray;
+            solidBrush.Color = Color.Gray;
             e.Graphics.DrawString("Grayscale", font1, solidBrush, 20, 440);
             e.Graphics.DrawString("CDF", font1, solidBrush, 300, 440);
 
@@ -258,16 +256,16 @@ namespace imged
                 switch (saveFileDialog1.FilterIndex)
                 {
                     case 1:
-                        pictureBox3.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                        pictureBox3.Image.Save(saveFileDialog1.FileName, ImageFormat.Png);
                         break;
                     case 2:
-                        pictureBox3.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                        pictureBox3.Image.Save(saveFileDialog1.FileName, ImageFormat.Bmp);
                         break;
                     case 3:
-                        pictureBox3.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        pictureBox3.Image.Save(saveFileDialog1.FileName, ImageFormat.Jpeg);
                         break;
                     case 4:
-                        pictureBox3.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Gif);
+                        pictureBox3.Image.Save(saveFileDialog1.FileName, ImageFormat.Gif);
                         break;
                 }
             }
