@@ -320,7 +320,7 @@ namespace imged
                     }
                 }
 
-                pictureBox3.Image = (Image)b;
+                pictureBox3.Image = b;
                 calc_freq();
             }
         }
@@ -350,7 +350,7 @@ namespace imged
                 }
             }
 
-            pictureBox3.Image = (Image)b;
+            pictureBox3.Image = b;
             calc_freq();
         }
 
@@ -370,7 +370,7 @@ namespace imged
                 }
             }
 
-            pictureBox3.Image = (Image)b;
+            pictureBox3.Image = b;
             calc_freq();
         }
 
@@ -393,7 +393,7 @@ namespace imged
                 }
             }
 
-            pictureBox3.Image = (Image)b;
+            pictureBox3.Image = b;
             calc_freq();
         }
 
@@ -446,7 +446,7 @@ namespace imged
                         b.SetPixel(j, i, Color.FromArgb((int)r, (int)g, (int)bl));
                     }
 
-                pictureBox3.Image = (Image)b;
+                pictureBox3.Image = b;
                 calc_freq();
             }
         }
@@ -597,7 +597,7 @@ namespace imged
                 // pixel must match the new size, because every later operation fills it using the
                 // current image's dimensions.
                 pixel = new int[norm_b, norm_a];
-                pictureBox3.Image = (Image)b2;
+                pictureBox3.Image = b2;
                 // b is still the previous image in this box; pictureBox1 keeps its own clone.
                 b.Dispose();
                 calc_freq();
@@ -630,7 +630,7 @@ namespace imged
                     }
                 }
 
-                pictureBox3.Image = (Image)b;
+                pictureBox3.Image = b;
                 calc_freq();
             }
         }
@@ -738,7 +738,7 @@ namespace imged
                             b.SetPixel(j, i, Color.FromArgb(r, g, bl));
                         }
 
-                    pictureBox3.Image = (Image)b;
+                    pictureBox3.Image = b;
                     calc_freq();
                 }
                 catch (Exception ex)
@@ -763,7 +763,7 @@ namespace imged
                 for (int j = 0; j < b.Width; j++)
                     b.SetPixel(j, i, Color.FromArgb(pixel[i, b.Width - 1 - j]));
 
-            pictureBox3.Image = (Image)b;
+            pictureBox3.Image = b;
             calc_freq();
         }
 
@@ -782,7 +782,7 @@ namespace imged
                 for (int j = 0; j < b.Width; j++)
                     b.SetPixel(j, i, Color.FromArgb(pixel[b.Height - 1 - i, j]));
 
-            pictureBox3.Image = (Image)b;
+            pictureBox3.Image = b;
             calc_freq();
         }
 
@@ -807,7 +807,7 @@ namespace imged
             // Reallocated only after the rotation has read the old pixels, with the new dimensions
             // swapped.
             pixel = new int[b2.Height, b2.Width];
-            pictureBox3.Image = (Image)b2;
+            pictureBox3.Image = b2;
             calc_freq();
         }
 
@@ -828,7 +828,7 @@ namespace imged
                     b2.SetPixel(j, i, Color.FromArgb(pixel[j, b2.Height - 1 - i]));
 
             pixel = new int[b2.Height, b2.Width];
-            pictureBox3.Image = (Image)b2;
+            pictureBox3.Image = b2;
             calc_freq();
         }
 
@@ -919,7 +919,7 @@ namespace imged
                             b.SetPixel(j, i, Color.FromArgb(r, g, bl));
                         }
 
-                    pictureBox3.Image = (Image)b;
+                    pictureBox3.Image = b;
                     calc_freq();
                 }
                 catch (Exception ex)
@@ -1055,7 +1055,7 @@ namespace imged
                     }
                 }
 
-                pictureBox3.Image = (Image)b;
+                pictureBox3.Image = b;
                 calc_freq();
             }
         }
@@ -1154,7 +1154,7 @@ namespace imged
                     }
                 }
 
-                pictureBox3.Image = (Image)b;
+                pictureBox3.Image = b;
                 calc_freq();
             }
         }
