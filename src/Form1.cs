@@ -984,9 +984,9 @@ namespace imged
 
                 for (int i = 0; i < b.Height; i++)
                 {
-                    windowr.rest();
-                    windowg.rest();
-                    windowb.rest();
+                    windowr.reset();
+                    windowg.reset();
+                    windowb.reset();
 
                     for (int j = -norm_v; j <= norm_v; j++)
                     {

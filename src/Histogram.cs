@@ -8,8 +8,8 @@ namespace imged {
         /// The constructor argument sets cnt, the total the median search measures against, not any
         /// bin size.
         /// </summary>
-        public Histogram (int s) {coarse = new int [16]; fine = new int [256]; cnt = s; rest ();}
-        public void rest () {
+        public Histogram (int s) {coarse = new int [16]; fine = new int [256]; cnt = s; reset ();}
+        public void reset () {
             for (var i = 0; i < 16; i++) coarse [i] = 0;
             for (var i = 0; i < 256; i++) fine [i] = 0;
             med = 0;}
