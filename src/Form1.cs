@@ -559,7 +559,7 @@ namespace imged
                                         ((m[3, k] >> 16) & 0xff) / 6.0 * (u2 - I2 + 1) * (u2 - I2) * (u2 - I2 - 1);
                                 // The second pass interpolates the four row results across the
                                 // columns in the same way. Cubic results can overshoot 0..255, and
-                                // the clamp at 534 catches this.
+                                // the clamp after the switch catches this.
                                 r = (int)(-x[0] / 6.0 * (v2 - J2) * (v2 - J2 - 1) * (v2 - J2 - 2) +
                                     x[1] / 2.0 * (v2 - J2 + 1) * (v2 - J2 - 1) * (v2 - J2 - 2) -
                                     x[2] / 2.0 * (v2 - J2 + 1) * (v2 - J2) * (v2 - J2 - 2) +
@@ -993,8 +993,8 @@ namespace imged
                         int k = Math.Max(0, Math.Min(b.Width - 1, j));
                         // Only some columns are moved down a row here: the first one (clamped to
                         // 0) and those inside the image. The others are moved when the window
-                        // slides right over them, at 926. Edge columns that clamp to the same
-                        // index must not be updated twice per row.
+                        // slides right over them, in the loop below. Edge columns that clamp to the
+                        // same index must not be updated twice per row.
                         if (j == -norm_v || (j > 0 && j < b.Width))
                         {
                             int l = Math.Max(0, Math.Min(b.Height - 1, i - norm_v - 1));
@@ -1105,8 +1105,8 @@ namespace imged
                     {
                         int k = Math.Max(0, Math.Min(b.Width - 1, j));
                         // Only the first column and those inside the image move down here; the
-                        // rest are moved as the box slides right, at 1022. This keeps each column
-                        // to one update per row.
+                        // rest are moved as the box slides right, in the loop below. This keeps each
+                        // column to one update per row.
                         if (j == -norm_v || (j > 0 && j < b.Width))
                         {
                             int l = Math.Max(0, Math.Min(b.Height - 1, i - norm_v - 1));
