@@ -322,7 +322,6 @@ namespace imged
             this.pictureBox3.Size = new System.Drawing.Size(400, 300);
             this.pictureBox3.TabIndex = 6;
             this.pictureBox3.TabStop = false;
-            this.pictureBox3.WaitOnLoad = true;
             // 
             // averageFilterToolStripMenuItem
             // 

@@ -127,11 +127,9 @@ namespace imged
                     // reallocates it to the new dimensions.
                     pixel = new int[pictureBox1.Image.Height, pictureBox1.Image.Width];
 
-                    // calc_freq reads pictureBox3, which loads the same file, not pictureBox1.
-                    // It is copied into a 32-bit bitmap, because SetPixel fails on indexed images
-                    // such as GIFs.
-                    pictureBox3.ImageLocation = pictureBox1.ImageLocation;
-                    pictureBox3.Image = new Bitmap(pictureBox3.Image);
+                    // calc_freq reads pictureBox3, not pictureBox1. It gets a 32-bit copy of the
+                    // loaded image, because SetPixel fails on indexed images such as GIFs.
+                    pictureBox3.Image = new Bitmap(pictureBox1.Image);
                     calc_freq();
                 }
                 else
@@ -235,8 +233,9 @@ namespace imged
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                // Both boxes load the same file. pictureBox1 then keeps the image as it was before
-                // each edit, and pictureBox3 holds the working image.
+                // pictureBox1 loads the file, and pictureBox3 gets a copy once it has loaded.
+                // pictureBox1 then keeps the image as it was before each edit, and pictureBox3
+                // holds the working image.
                 pictureBox1.ImageLocation = openFileDialog1.FileName;
             }
         }
